@@ -1,0 +1,8 @@
+namespace MovieMaker.Infrastructure.Interfaces
+{
+	public interface IAdMessageService
+	{
+		void LoadMessage();
+		string GetAdMessage();
+	}
+}

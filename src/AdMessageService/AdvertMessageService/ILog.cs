@@ -1,0 +1,6 @@
+namespace MovieMaker.LogFactory.ITF
+{
+	public interface ILog
+	{
+	}
+}
