@@ -20,7 +20,7 @@ namespace MovieMaker.AdvertService
 		{
 			m_logger = in_logger;
 			httpWebService = new HttpWebService(m_logger);
-			var configuration = System.Configuration.ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+			var configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 			AdConfigUrl = configuration.AppSettings.Settings["MessageConfig"].Value;
 			if (!string.IsNullOrWhiteSpace(AdConfigUrl)) AdConfigUrl = FTPUtl.DesDecrypt(AdConfigUrl);
 		}
