@@ -52,12 +52,12 @@ namespace MovieMaker.AdvertService
 		private string GetMessageByWhere(AdMessageInfo adMessageInfo)
 		{
 			var lang = LanguageLoader.GetCurrentLanguage();
-			var av= lang == null ? "en" : lang.Alias;
+			var alias = lang == null ? "en" : lang.Alias;
 			bool IsPaidUser = false;
 			if (!IsPaidUser && adMessageInfo.ShowMessageToFreeUser)
-				return $"{adMessageInfo.MsgToFreeUser}&lang={av}";
+				return $"{adMessageInfo.MsgToFreeUser}&lang={alias}";
 			if (IsPaidUser && adMessageInfo.ShowMessageToPaidUser)
-				return $"{adMessageInfo.MsgToPaidUser}&lang={av}";
+				return $"{adMessageInfo.MsgToPaidUser}&lang={alias}";
 			return string.Empty;
 		}
 	}
